@@ -18,7 +18,7 @@ namespace EduUtils.Interface.DRM.Android
 
         public string getID()
         {
-            String id = "";
+            String id = UnityEngine.SystemInfo.deviceUniqueIdentifier;
             Crypto crypto = new Crypto();
 
 

@@ -1,0 +1,3 @@
+namespace EduUtils.Data {
+    public delegate void SettingsTypeDelegate(ISettings settings);
+}
