@@ -106,13 +106,13 @@ namespace EduUtils.Interface.CapitolInterface
 
             if ((currentChapterAction.subType == ActionSubType.NON_VISUAL) && skipNoneVisual)
             {
-                bool flag = false;
-                while (currentChapterAction.subType == ActionSubType.NON_VISUAL && !flag)
+                bool chapterEnded = false;
+                while (currentChapterAction.subType == ActionSubType.NON_VISUAL && !chapterEnded)
                 {
                     // Skips forward over non-visual actions. If the chapter runs out of actions,
                     // nothing is selected.
-                    flag = !ActionList.currentChapter.NextAction();
-                    if (!flag) currentChapterAction = ActionList.currentChapter.getActionAt(ActionList.currentChapter.currentIndex - 1);
+                    chapterEnded = !ActionList.currentChapter.NextAction();
+                    if (!chapterEnded) currentChapterAction = ActionList.currentChapter.getActionAt(ActionList.currentChapter.currentIndex - 1);
                     else return;
                 }
             }
